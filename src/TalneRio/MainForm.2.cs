@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Amazon.ECS.Model;
 using System.Threading;
 using MarketplaceWebServiceOrders;
 using MarketplaceWebServiceOrders.Model;

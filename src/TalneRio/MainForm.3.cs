@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using TalneRio.Interfaces;
 using TalneRio.Model;
 using TalneRio.Tracking;
 using MarketplaceWebService;
@@ -13,7 +12,6 @@ using MarketplaceWebServiceOrders;
 using MarketplaceWebServiceOrders.Model;
 using Microsoft.Win32;
 using MetroFramework;
-using MetroFramework.Components;
 using MetroFramework.Forms;
 
 namespace TalneRio

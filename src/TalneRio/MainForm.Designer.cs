@@ -185,13 +185,12 @@ xxxx Company";
                         case 4:
                             break;
                         case 5:
-                        case 6:
                             break;
+                        case 6:
                         case 7:
-                        case 8:
                             {
-                                string carrier = item.SubItems[5].Text.ToLower();
-                                string idd = item.SubItems[6].Text;
+                                string carrier = item.SubItems[6].Text.ToLower();
+                                string idd = item.SubItems[7].Text;
                                 link = null;
                                 if (carrier == "ups") {
                                     link = "http://wwwapps.ups.com/ietracking/tracking.cgi?tracknum=" + idd;
@@ -216,7 +215,7 @@ xxxx Company";
                                 }
                             }
                             break;
-                        case 9: // open asin pages
+                        case 8: // open asin pages
                             if (o.items != null) {
                                 foreach (MarketplaceWebServiceOrders.Model.OrderItem i in o.items) {
                                     link = "http://feedback-tool.example/pw.aspx?asin=" + i.ASIN + "&marketplace=" + Utils.getAmazonFromMarketplaceId(o.order.MarketplaceId);
@@ -520,8 +519,6 @@ xxxx Company";
                 }
             }
         }
-        HashSet<string> requestedReport = new HashSet<string>();
-
         void requestReportMetroButton_Click(object sender, EventArgs e) {
             MarketplaceWebService.MarketplaceWebService service = getMarketplaceWebServiceClient();
             MarketplaceWebService.Model.RequestReportRequest request = new MarketplaceWebService.Model.RequestReportRequest();
@@ -663,7 +660,7 @@ xxxx Company";
                 if (vBuyer && !i.SubItems[3].Text.ToUpper().Contains(this.buyerNameMetroTextBox.Text.Trim().ToUpper())) {
                     match = false;
                 }
-                if (vTracking && !i.SubItems[6].Text.ToUpper().Contains(this.trackingFilterMetroTextBox.Text.Trim().ToUpper())) {
+                if (vTracking && !i.SubItems[7].Text.ToUpper().Contains(this.trackingFilterMetroTextBox.Text.Trim().ToUpper())) {
                     match = false;
                 }
                 i.Selected = match;

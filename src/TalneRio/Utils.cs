@@ -81,7 +81,7 @@ namespace TalneRio
         {
             try
             {
-                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\TalneRio\\");
+                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\TalneRio");
                 if (registryKey != null)
                 {
                     string ret = (string)registryKey.GetValue(name);

@@ -139,12 +139,31 @@ namespace TalneRio.Tracking {
         }
 
         public bool isDelivered(string trackingId) {
+            return TrackingPage.SaysDelivered("http://www.lasership.com/track/" + trackingId);
+        }
+    }
+
+    class TrackDHL {
+        public bool isDelivered(string trackingId) {
+            return TrackingPage.SaysDelivered("http://www.dhl.com/en/express/tracking.html?AWB=" + Uri.EscapeDataString(trackingId) + "&brand=DHL");
+        }
+    }
+
+    class TrackPrestige {
+        public bool isDelivered(string trackingId) {
+            return TrackingPage.SaysDelivered("http://www.prestigedelivery.com/trackpackage.aspx?trackingnumber=" + Uri.EscapeDataString(trackingId));
+        }
+    }
+
+    // Fetches a carrier's tracking page and tells whether it says "delivered".
+    static class TrackingPage {
+        public static bool SaysDelivered(string url) {
             WebClient client = new WebClient();
             client.Headers.Add("Accept", "text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8");
             client.Headers.Add("User-Agent", "Mozilla/5.0 (Windows NT 6.1; WOW64; rv:35.0) Gecko/20100101 Firefox/35.0");
             client.Headers.Add("Accept-Language", "en-US,en;q=0.5");
 
-            string result = client.DownloadString("http://www.lasership.com/track/" + trackingId).ToLower();
+            string result = client.DownloadString(url).ToLower();
             if (result.Contains("delivered"))
                 return true;
 

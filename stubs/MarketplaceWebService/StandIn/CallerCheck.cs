@@ -1,0 +1,28 @@
+// Stands in for Amazon MWS (the service's side): the check every call makes of the caller's keys
+// and seller id against account.txt, refused the way MWS refuses it.
+using System;
+
+namespace MarketplaceWebService.StandIn
+{
+    internal static class CallerCheck
+    {
+        // sellerParameter names the request field for the message: SellerId (orders) or Merchant (reports).
+        internal static void Check(SellerAccount account, string accessKey, string secretKey,
+            string sellerParameter, string sellerId, Func<string, string, Exception> refuse)
+        {
+            if (accessKey != account.AccessKey)
+            {
+                throw refuse("InvalidAccessKeyId", "The AWS Access Key Id you provided does not exist in our records.");
+            }
+            if (secretKey != account.SecretKey)
+            {
+                throw refuse("SignatureDoesNotMatch", "The request signature we calculated does not match the signature you provided. Check your AWS Secret Access Key and signing method.");
+            }
+            if (sellerId != account.SellerId)
+            {
+                throw refuse("InvalidParameterValue", "Invalid " + sellerParameter + ": '" + sellerId
+                    + "' is not the seller that these access keys belong to.");
+            }
+        }
+    }
+}
