@@ -147,10 +147,10 @@ namespace TalneRio.Tests
             return texts;
         }
 
-        /// <summary>Runs the program itself, as a user starts it from the command line.</summary>
+        /// <summary>Runs the program itself from its build folder, as a user starts it from the command line.</summary>
         public static int Run(params string[] args)
         {
-            var info = new ProcessStartInfo("mono", "\"" + typeof(MainForm).Assembly.Location + "\" " + string.Join(" ", args)) { UseShellExecute = false };
+            var info = new ProcessStartInfo("mono", "\"" + new Uri(typeof(MainForm).Assembly.CodeBase).LocalPath + "\" " + string.Join(" ", args)) { UseShellExecute = false };
             info.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + webPort;
             using (Process p = Process.Start(info))
             {

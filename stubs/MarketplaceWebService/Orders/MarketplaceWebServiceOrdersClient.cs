@@ -78,10 +78,14 @@ namespace MarketplaceWebServiceOrders
             return response;
         }
 
-        // The orders with the asked ids, in the asked order; unknown ids are left out.
+        // The orders with the asked ids (50 at most), in the asked order; unknown ids are left out.
         public GetOrderResponse GetOrder(GetOrderRequest request)
         {
             SellerAccount account = Open(request.SellerId);
+            if (request.AmazonOrderId != null && request.AmazonOrderId.Count > 50)
+            {
+                throw new MarketplaceWebServiceOrdersException("InvalidParameterValue", "At most 50 AmazonOrderId values may be asked for at once.");
+            }
             List<Order> orders = new List<Order>();
             HashSet<string> done = new HashSet<string>();
             foreach (string id in NonEmpty(request.AmazonOrderId))
