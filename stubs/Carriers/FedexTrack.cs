@@ -1,6 +1,5 @@
 // Stand-in for the FedEx Track web-service client (TrackWebServiceClient.TrackServiceWebReference) used by
 // TalneRio.Tracking.TrackFedex: answers in-process from the shipments in the seller's data folder instead of calling FedEx.
-using Carriers;
 using MarketplaceWebService.StandIn;
 
 namespace TrackWebServiceClient.TrackServiceWebReference
@@ -31,7 +30,7 @@ namespace TrackWebServiceClient.TrackServiceWebReference
             {
                 number = request.SelectionDetails[0].PackageIdentifier.Value;
             }
-            SellerOrder order = Shipments.Find("FedEx", number);
+            SellerOrder order = SellerAccount.FindShipment("FedEx", number);
             if (order == null)
             {
                 return reply;

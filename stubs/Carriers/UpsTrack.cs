@@ -1,7 +1,6 @@
 // Stand-in for the UPS Track web-service client (UPSTrack.TrackWebReference) used by TalneRio.Tracking.TrackUPS:
 // answers in-process from the shipments in the seller's data folder instead of calling UPS.
 using System.Web.Services.Protocols;
-using Carriers;
 using MarketplaceWebService.StandIn;
 
 namespace UPSTrack.TrackWebReference
@@ -23,7 +22,7 @@ namespace UPSTrack.TrackWebReference
                 throw new SoapException("Authentication failed", SoapException.ClientFaultCode);
             }
 
-            SellerOrder order = Shipments.Find("UPS", request == null ? null : request.InquiryNumber);
+            SellerOrder order = SellerAccount.FindShipment("UPS", request == null ? null : request.InquiryNumber);
             if (order == null)
             {
                 throw new SoapException("Invalid tracking number", SoapException.ClientFaultCode);

@@ -25,6 +25,25 @@ namespace MarketplaceWebService.StandIn
 
         private static readonly string[] DateFormats = { "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss" };
 
+        // The order shipped with this carrier (any case) under this tracking number, or null: what the
+        // carriers' stand-ins answer from.
+        public static SellerOrder FindShipment(string carrier, string trackingNumber)
+        {
+            if (string.IsNullOrEmpty(trackingNumber))
+            {
+                return null;
+            }
+            foreach (SellerOrder order in Load().Orders)
+            {
+                if (string.Equals(order.Carrier, carrier, StringComparison.OrdinalIgnoreCase)
+                    && string.Equals(order.TrackingNumber, trackingNumber, StringComparison.Ordinal))
+                {
+                    return order;
+                }
+            }
+            return null;
+        }
+
         // Reads the folder anew at each call, so a person's edits show at the next service call.
         public static SellerAccount Load()
         {

@@ -211,7 +211,7 @@ namespace WebSites
                 {
                 }
             }
-            SellerOrder order = Find("USPS", number);
+            SellerOrder order = SellerAccount.FindShipment("USPS", number);
             if (order == null)
             {
                 return NotFound();
@@ -233,7 +233,7 @@ namespace WebSites
 
         private static Response TrackingPage(string carrier, string number)
         {
-            SellerOrder order = Find(carrier, number);
+            SellerOrder order = SellerAccount.FindShipment(carrier, number);
             if (order == null)
             {
                 return NotFound();
@@ -242,29 +242,6 @@ namespace WebSites
             string html = "<html><head><title>" + carrier + " tracking</title></head><body><h1>" + carrier
                 + " tracking</h1><p>Status: " + status + "</p></body></html>";
             return new Response(200, "OK", "text/html; charset=utf-8", Encoding.UTF8.GetBytes(html));
-        }
-
-        // The order shipped with this carrier (any case) under this tracking number, or null.
-        private static SellerOrder Find(string carrier, string number)
-        {
-            if (string.IsNullOrEmpty(number))
-            {
-                return null;
-            }
-            SellerAccount account = SellerAccount.Load();
-            if (account.Orders == null)
-            {
-                return null;
-            }
-            foreach (SellerOrder order in account.Orders)
-            {
-                if (string.Equals(order.Carrier, carrier, StringComparison.OrdinalIgnoreCase)
-                    && string.Equals(order.TrackingNumber, number, StringComparison.Ordinal))
-                {
-                    return order;
-                }
-            }
-            return null;
         }
 
         private static Dictionary<string, string> ParseQuery(string queryString)

@@ -123,18 +123,8 @@ namespace MarketplaceWebServiceOrders
 
         private SellerAccount Open(string sellerId)
         {
-            SellerAccount account;
-            try
-            {
-                account = SellerAccount.Load();
-            }
-            catch (Exception ex)
-            {
-                throw new MarketplaceWebServiceOrdersException("InternalError", "The service could not read the seller data: " + ex.Message, ex);
-            }
-            CallerCheck.Check(account, accessKey, secretKey, "SellerId", sellerId,
+            return CallerCheck.Open(accessKey, secretKey, "SellerId", sellerId,
                 (code, message) => new MarketplaceWebServiceOrdersException(code, message));
-            return account;
         }
 
         private static List<Order> Page(SellerAccount account, OrderQuery query, out string nextToken)

@@ -100,18 +100,8 @@ namespace MarketplaceWebService
 
         private SellerAccount Open(string merchant)
         {
-            SellerAccount account;
-            try
-            {
-                account = SellerAccount.Load();
-            }
-            catch (Exception ex)
-            {
-                throw new MarketplaceWebServiceException("InternalError", "The service could not read the seller data: " + ex.Message, ex);
-            }
-            CallerCheck.Check(account, accessKey, secretKey, "Merchant", merchant,
+            return CallerCheck.Open(accessKey, secretKey, "Merchant", merchant,
                 (code, message) => new MarketplaceWebServiceException(code, message));
-            return account;
         }
     }
 }

@@ -6,10 +6,20 @@ namespace MarketplaceWebService.StandIn
 {
     internal static class CallerCheck
     {
-        // sellerParameter names the request field for the message: SellerId (orders) or Merchant (reports).
-        internal static void Check(SellerAccount account, string accessKey, string secretKey,
+        // Reads the account and checks the caller against it. sellerParameter names the request field for
+        // the message: SellerId (orders) or Merchant (reports).
+        internal static SellerAccount Open(string accessKey, string secretKey,
             string sellerParameter, string sellerId, Func<string, string, Exception> refuse)
         {
+            SellerAccount account;
+            try
+            {
+                account = SellerAccount.Load();
+            }
+            catch (Exception ex)
+            {
+                throw refuse("InternalError", "The service could not read the seller data: " + ex.Message);
+            }
             if (accessKey != account.AccessKey)
             {
                 throw refuse("InvalidAccessKeyId", "The AWS Access Key Id you provided does not exist in our records.");
@@ -23,6 +33,7 @@ namespace MarketplaceWebService.StandIn
                 throw refuse("InvalidParameterValue", "Invalid " + sellerParameter + ": '" + sellerId
                     + "' is not the seller that these access keys belong to.");
             }
+            return account;
         }
     }
 }
