@@ -189,7 +189,7 @@ namespace TalneRio
 
         private void testEmailButton_Click(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(emailTextBox.Text) || String.IsNullOrEmpty(emailLoginTextBox.Text) || string.IsNullOrEmpty(smtpTextBox.Text))
+            if (String.IsNullOrEmpty(emailTextBox.Text) || string.IsNullOrEmpty(smtpTextBox.Text))
             {
                 MessageBox.Show("Please enter correct information above before testing it.");
                 return;

@@ -78,10 +78,12 @@ namespace TalneRio
                 {
                     if (reportsMetroComboBox.SelectedItem == null)
                     {
-                        MessageBox.Show("Please select a report first.");
+                        if (!auto)
+                            MessageBox.Show("Please select a report first.");
                         return;
                     }
-                    MessageBox.Show("Sorry. This function is not supported anymore");
+                    if (!auto)
+                        MessageBox.Show("Sorry. This function is not supported anymore");
                     return;
                 }
                 
@@ -144,6 +146,10 @@ namespace TalneRio
                             if (response2.IsSetListOrdersResult() && response2.ListOrdersResult.IsSetNextToken())
                             {
                                 nextToken = response2.ListOrdersResult.NextToken;
+                            }
+                            else
+                            {
+                                nextToken = null;
                             }
                             Application.DoEvents();
                             mwsThrottleMetroLabel.Visible = false;

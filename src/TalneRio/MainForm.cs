@@ -74,7 +74,7 @@ namespace TalneRio
                     }
                     else
                     {
-                        ordersFilename = DateTime.Now.ToShortDateString() + ".txt";
+                        ordersFilename = DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
                     }
                 }
                 else if (args[0] == "SendEmail")
@@ -241,6 +241,7 @@ namespace TalneRio
 
             if (!string.IsNullOrEmpty(emails))
             {
+                emailListBox.Items.Clear();
                 try
                 {
                     emails = Utils.Decrypt(emails);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -12,6 +13,14 @@ namespace TalneRio.Tests
             {
                 return (string)key.GetValue(name);
             }
+        }
+
+        static void AddEmailAccount(App app, string email)
+        {
+            app.Get<TextBox>("emailTextBox").Text = email;
+            app.Get<TextBox>("portTextBox").Text = "25";
+            app.Get<TextBox>("smtpTextBox").Text = "127.0.0.1";
+            app.Click("addEmailButton_Click");
         }
 
         [Fact]
@@ -42,9 +51,11 @@ namespace TalneRio.Tests
                 app.Click("saveAWSButton_Click");
                 app.Click("saveSecretButton_Click");
                 app.Click("saveMerchantIdButton_Click");
+                AddEmailAccount(app, "us@seller.example");
                 app.Get<RadioButton>("deRadioButton").Checked = true;
                 Assert.Equal("A1PA6795UKMFR9", app.Get<TextBox>("marketPlaceTextBox").Text);
                 Assert.Equal("", app.Get<TextBox>("awsKeyTextBox").Text);
+                AddEmailAccount(app, "de@seller.example");
             }
             string saved = Stored("ATVPDKIKX0DER", "SecretKey");
             Assert.NotEqual("SECRET1", saved);
@@ -57,6 +68,7 @@ namespace TalneRio.Tests
                 Assert.Equal("ACCESS1", app.Get<TextBox>("awsKeyTextBox").Text);
                 Assert.Equal("SECRET1", app.Get<TextBox>("secretKeyTextBox").Text);
                 Assert.Equal("SELLER1", app.Get<TextBox>("merchantIdTextBox").Text);
+                Assert.Equal(new[] { "us@seller.example" }, app.Get<ListBox>("emailListBox").Items.Cast<EmailAccount>().Select(a => a.email));
             }
         }
 

@@ -119,6 +119,22 @@ namespace TalneRio.Tests
         }
 
         [Fact]
+        public void AccountWithoutASeparateLoginIsTestedWithItsAddress()
+        {
+            App.Reset();
+            using (var app = new App())
+            {
+                Account(app, "shop@seller.example", smtp.Port.ToString(), "127.0.0.1");
+                app.Click("addEmailButton_Click");
+                app.Get<ListBox>("emailListBox").SelectedIndex = 0;
+                Assert.StartsWith("Sent email successful", App.Answer(() => app.Click("testEmailButton_Click")).Single());
+
+                Account(app, "", smtp.Port.ToString(), "127.0.0.1");
+                Assert.Equal(new[] { "Please enter correct information above before testing it." }, App.Answer(() => app.Click("testEmailButton_Click")));
+            }
+        }
+
+        [Fact]
         public void TemplatesAreSavedPickedDeletedAndKeptInFiles()
         {
             App.Reset();

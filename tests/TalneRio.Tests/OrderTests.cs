@@ -84,6 +84,28 @@ namespace TalneRio.Tests
         }
 
         [Fact]
+        public void StartingOverAfterStopListsOnlyTheNewChannel()
+        {
+            var orders = Enumerable.Range(1, 105).Select(n => App.Order(Id(n), 3, 2)).ToList();
+            orders.Add(App.Order(Id(200), 4, 3, channel: "MFN", buyer: "Merchant Buyer", items: "B0000MFN01:Lamp"));
+            App.Reset(orders.ToArray());
+            using (var app = new App().SignIn())
+            {
+                Range(app, 6, 1);
+                app.Get<RadioButton>("bothRadioButton").Checked = true;
+                // Runs at the first message pump, right after the first page has come.
+                app.Form.BeginInvoke(new Action(() => app.Click("stopButton_Click")));
+                Fetch(app);
+
+                app.Get<RadioButton>("mfnRadioButton").Checked = true;
+                List<string> said = App.Answer(() => app.Click("getOrdersButton_Click"), answer: "No");
+                Assert.StartsWith("Click 'YES' to resume", said[0]);
+                Assert.Equal("You get 1 orders successfully!", said[1]);
+                Assert.Equal(new[] { Row(200, 4, 3, "Merchant Buyer", "B0000MFN01", "MFN") }, Rows(app));
+            }
+        }
+
+        [Fact]
         public void DedupSliderDropsOrdersUpdatedLongAfterPurchaseUnlessIgnored()
         {
             App.Reset(App.Order(Id(1), 3, 2), App.Order(Id(2), 5, 2), App.Order(Id(3), 6, 2));
@@ -264,14 +286,12 @@ namespace TalneRio.Tests
             }
         }
 
-        [Fact]
-        public void SaveOrdersCommandWritesTheOrdersOfTheLastChosenRange()
+        /// <summary>Saves the seller's keys and the choices made on a window, as a later command-line run reads them.</summary>
+        static void Remember(Action<App> choose)
         {
-            App.Reset(App.Order(Id(1), 4, 3, items: "B0000AAAA1:A"), App.Order(Id(2), 3, 2, items: "B0000BBBB2:B"), App.Order(Id(3), 9, 8));
-            string file = Path.Combine(NewFolder(), "saved.txt");
             using (var app = new App().SignIn())
             {
-                Range(app, 6, 1);
+                choose(app);
                 app.Click("saveAWSButton_Click");
                 app.Click("saveSecretButton_Click");
                 app.Click("saveMerchantIdButton_Click");
@@ -284,11 +304,53 @@ namespace TalneRio.Tests
                     k.Flush();
                 }
             }
+        }
+
+        static string[] Saved(string file)
+        {
+            Orders saved = Utils.Deserialize<Orders>(Utils.Decrypt(File.ReadAllText(file)));
+            return saved.orders.Select(o => o.order.AmazonOrderId + ":" + string.Join(",", o.items.Select(i => i.ASIN))).OrderBy(s => s).ToArray();
+        }
+
+        [Fact]
+        public void SaveOrdersCommandWritesTheOrdersOfTheLastChosenRange()
+        {
+            App.Reset(App.Order(Id(1), 4, 3, items: "B0000AAAA1:A"), App.Order(Id(2), 3, 2, items: "B0000BBBB2:B"), App.Order(Id(3), 9, 8));
+            string file = Path.Combine(NewFolder(), "saved.txt");
+            Remember(app => Range(app, 6, 1));
 
             Assert.Equal(0, App.Run("SaveOrders", file));
-            Orders saved = Utils.Deserialize<Orders>(Utils.Decrypt(File.ReadAllText(file)));
-            Assert.Equal(new[] { Id(1) + ":B0000AAAA1", Id(2) + ":B0000BBBB2" },
-                saved.orders.Select(o => o.order.AmazonOrderId + ":" + string.Join(",", o.items.Select(i => i.ASIN))).OrderBy(s => s));
+            Assert.Equal(new[] { Id(1) + ":B0000AAAA1", Id(2) + ":B0000BBBB2" }, Saved(file));
+        }
+
+        [Fact]
+        public void SaveOrdersCommandWithoutAFileNameWritesTodaysFileInTheWorkingFolder()
+        {
+            App.Reset(App.Order(Id(1), 4, 3, items: "B0000AAAA1:A"));
+            string folder = NewFolder(), start = Environment.CurrentDirectory;
+            Remember(app => Range(app, 6, 1));
+
+            Environment.CurrentDirectory = folder;
+            try
+            {
+                Assert.Equal(0, App.Run("SaveOrders"));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = start;
+            }
+            Assert.Equal(new[] { Id(1) + ":B0000AAAA1" }, Saved(Path.Combine(folder, DateTime.Now.ToString("yyyy-MM-dd") + ".txt")));
+        }
+
+        [Fact]
+        public void SaveOrdersCommandEndsSilentlyWhenTheReportSubTabWasChosenLast()
+        {
+            App.Reset(App.Order(Id(1), 4, 3));
+            string file = Path.Combine(NewFolder(), "saved.txt");
+            Remember(app => app.Get<TabControl>("getOrderTabControl").SelectedTab = app.Get<TabPage>("mwsReportTabPage"));
+
+            Assert.Equal(0, App.Run("SaveOrders", file));
+            Assert.Empty(Saved(file));
         }
     }
 }
