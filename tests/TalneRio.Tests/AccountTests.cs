@@ -17,9 +17,7 @@ namespace TalneRio.Tests
 
         static void AddEmailAccount(App app, string email)
         {
-            app.Get<TextBox>("emailTextBox").Text = email;
-            app.Get<TextBox>("portTextBox").Text = "25";
-            app.Get<TextBox>("smtpTextBox").Text = "127.0.0.1";
+            EmailTests.Account(app, email, "25", "127.0.0.1");
             app.Click("addEmailButton_Click");
         }
 

@@ -51,7 +51,7 @@ namespace TalneRio.Tests
             this.smtp = smtp;
         }
 
-        static void Account(App app, string email, string port, string server)
+        internal static void Account(App app, string email, string port, string server)
         {
             app.Get<TextBox>("emailTextBox").Text = email;
             app.Get<TextBox>("portTextBox").Text = port;
