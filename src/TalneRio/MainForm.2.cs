@@ -181,21 +181,26 @@ namespace TalneRio
 
         private void updateEmailButton_Click(object sender, EventArgs e)
         {
-            // Update is a delete of the selected account followed by an add built from the current
-            // fields.
-            deleteEmailButton_Click(sender, e);
+            // Update is an add built from the current fields, then a delete of the selected
+            // account once the add has taken them.
+            int count = emailListBox.Items.Count;
             addEmailButton_Click(sender, e);
+            if (emailListBox.Items.Count > count)
+            {
+                deleteEmailButton_Click(sender, e);
+            }
         }
 
         private void testEmailButton_Click(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(emailTextBox.Text) || string.IsNullOrEmpty(smtpTextBox.Text))
+            int port;
+            if (String.IsNullOrEmpty(emailTextBox.Text) || string.IsNullOrEmpty(smtpTextBox.Text) || !int.TryParse(portTextBox.Text, out port))
             {
                 MessageBox.Show("Please enter correct information above before testing it.");
                 return;
             }
 
-            if (Utils.sendEmailUsingSMTP("test email", emailTextBox.Text, "Test Email", emailTextBox.Text, emailLoginTextBox.Text, passwordTextBox.Text, smtpTextBox.Text, int.Parse(portTextBox.Text), sslCheckBox.Checked, false, false, null, 0)
+            if (Utils.sendEmailUsingSMTP("test email", emailTextBox.Text, "Test Email", emailTextBox.Text, emailLoginTextBox.Text, passwordTextBox.Text, smtpTextBox.Text, port, sslCheckBox.Checked, false, false, null, 0)
                 )
             {
                 if (!auto)
@@ -522,7 +527,7 @@ namespace TalneRio
             // The item list expands only when the general template is in use. The three sample
             // items get ASINs "0123456789", "1123456789" and "2123456789".
             if (body.Contains("<ItemList>")
-                && asinListBox.SelectedItems.Count != 1)
+                && (asinListBox.SelectedItems.Count != 1 || getEmailBody(((ASINEmailTemplate)asinListBox.SelectedItems[0]).asin) == getEmailBody(null)))
             {
                 StringBuilder sb = new StringBuilder();
                 for (int z = 0; z < 3; z++)
@@ -661,9 +666,9 @@ namespace TalneRio
                             listOrderItemsRequest.AmazonOrderId = order.order.AmazonOrderId;
                             ListOrderItemsResponse response = null;
 
-                            // This loop ends only with a response or when stopped is set. A
-                            // throttled call waits about two seconds and retries; other errors are
-                            // shown (unless auto) and also retried.
+                            // This loop ends with a response, when stopped is set, or at another
+                            // error: a throttled call waits about two seconds and retries; other
+                            // errors are shown (unless auto) and end the lookup, as in the order calls.
                             while (response == null)
                             {
                                 try
@@ -684,6 +689,7 @@ namespace TalneRio
                                         {
                                             MessageBox.Show(ex.Message);
                                         }
+                                        return;
                                     }
                                     if (stopped)
                                     {

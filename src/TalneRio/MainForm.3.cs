@@ -52,10 +52,13 @@ namespace TalneRio
                             int carrierIndex = -1;
                             int trackingNumIndex = -1;
                             int feedbackIndex = -1;
-                            // Get Index first
-                            MainForm.getHeader(data, out orderIdIndex, out carrierIndex, out trackingNumIndex, out feedbackIndex);
+                            // Get Index first; an empty file has no header.
+                            MainForm.getHeader(data ?? "", out orderIdIndex, out carrierIndex, out trackingNumIndex, out feedbackIndex);
                             if (orderIdIndex < 0)
+                            {
+                                sr.Close();
                                 continue;
+                            }
                             while ((data = sr.ReadLine()) != null)
                             {
                                 readOneLineData(data, orderIds, orderIdIndex, carrierIndex, trackingNumIndex, feedbackIndex);
@@ -382,6 +385,10 @@ namespace TalneRio
         private void readOneLineData(string data, List<string> orderIds, int orderIdIndex, int carrierIndex, int trackingNumIndex, int feedbackIndex)
         {
             string[] fields = data.Split('\t');
+            // A blank or short line has no order to read.
+            if (fields.Length <= Math.Max(Math.Max(orderIdIndex, carrierIndex), Math.Max(trackingNumIndex, feedbackIndex))
+                || string.IsNullOrWhiteSpace(fields[orderIdIndex]))
+                return;
             string orderId = fields[orderIdIndex];
             orderIds.Add(orderId);
 

@@ -515,6 +515,7 @@ xxxx Company";
                     
 
                 } catch {
+                    request.Report.Close();
                     MessageBox.Show("Exception when get report list.");
                 }
             }

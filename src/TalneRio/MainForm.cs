@@ -100,18 +100,19 @@ namespace TalneRio
 
                 if (k == null)
                 {
-                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\TalneRio\" + marketPlaceTextBox.Text);
+                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"SOFTWARE\TalneRio\" + marketPlaceTextBox.Text).Close();
                     k = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\TalneRio\" + marketPlaceTextBox.Text, true);
                 }
 
                 if (string.IsNullOrWhiteSpace(value))
                 {
-                    k.DeleteValue(name);
+                    k.DeleteValue(name, false);
                 }
                 else
                 {
                     k.SetValue(name, value, Microsoft.Win32.RegistryValueKind.String);
                 }
+                k.Close();
             }
             catch
             {
@@ -127,6 +128,7 @@ namespace TalneRio
                 if (k != null)
                 {
                     var s = k.GetValue(name) as string;
+                    k.Close();
                     if (s != null) return s;
                 }
             }
@@ -389,6 +391,7 @@ namespace TalneRio
                         emailTemplateSetMetroComboBox.Items.Add(template);
                     }
                 }
+                k.Close();
             }
         }
 

@@ -85,6 +85,7 @@ namespace TalneRio
                 if (registryKey != null)
                 {
                     string ret = (string)registryKey.GetValue(name);
+                    registryKey.Close();
                     if (ret != null)
                         return ret;
                 }
@@ -103,11 +104,12 @@ namespace TalneRio
                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\TalneRio", true);
                 if (registryKey == null)
                 {
-                    Registry.CurrentUser.CreateSubKey("SOFTWARE\\TalneRio");
+                    Registry.CurrentUser.CreateSubKey("SOFTWARE\\TalneRio").Close();
                     registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\TalneRio", true);
                 }
 
                 registryKey.SetValue(name, value, RegistryValueKind.String);
+                registryKey.Close();
             }
             catch
             {
@@ -168,26 +170,30 @@ namespace TalneRio
             {   
                 try
                 {
-                    MailMessage msg = new MailMessage();
-                    loginInfo = new NetworkCredential(login, password);
-                    msg.To.Add(to);
-                    msg.Subject = subject;
-                    msg.From = new MailAddress(email);
-                    msg.IsBodyHtml = useHtml;
-                    msg.Body = body;
-                    if (useAttachment)
+                    using (MailMessage msg = new MailMessage())
                     {
-                        System.Net.Mail.Attachment a = new System.Net.Mail.Attachment(attachment);
-                        msg.Attachments.Add(a);
-                    }
+                        loginInfo = new NetworkCredential(login, password);
+                        msg.To.Add(to);
+                        msg.Subject = subject;
+                        msg.From = new MailAddress(email);
+                        msg.IsBodyHtml = useHtml;
+                        msg.Body = body;
+                        if (useAttachment)
+                        {
+                            System.Net.Mail.Attachment a = new System.Net.Mail.Attachment(attachment);
+                            msg.Attachments.Add(a);
+                        }
 
-                    smtpClient = new SmtpClient(smtpServer);
-                    smtpClient.UseDefaultCredentials = false;
-                    smtpClient.EnableSsl = useSSL;
-                    smtpClient.Credentials = loginInfo;
-                    smtpClient.Port = port;
-                    smtpClient.Send(msg);
-                    success = true;
+                        using (smtpClient = new SmtpClient(smtpServer))
+                        {
+                            smtpClient.UseDefaultCredentials = false;
+                            smtpClient.EnableSsl = useSSL;
+                            smtpClient.Credentials = loginInfo;
+                            smtpClient.Port = port;
+                            smtpClient.Send(msg);
+                        }
+                        success = true;
+                    }
                 }
                 catch 
                 {

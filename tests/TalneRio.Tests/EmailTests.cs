@@ -81,6 +81,9 @@ namespace TalneRio.Tests
                 list.SelectedIndex = 1;
                 Assert.Equal("25", app.Get<TextBox>("portTextBox").Text);
                 Assert.Equal("", app.Get<TextBox>("emailLoginTextBox").Text);
+                app.Get<TextBox>("portTextBox").Text = "x";
+                Assert.Equal(new[] { "Port must be integer." }, App.Answer(() => app.Click("updateEmailButton_Click")));
+                Assert.Equal(2, list.Items.Count);
                 app.Get<TextBox>("portTextBox").Text = "2525";
                 app.Click("updateEmailButton_Click");
                 list.SelectedIndex = 0;
@@ -115,6 +118,9 @@ namespace TalneRio.Tests
 
                 app.Get<TextBox>("portTextBox").Text = "1";
                 Assert.StartsWith("Sent email FAILED", App.Answer(() => app.Click("testEmailButton_Click")).Single());
+
+                app.Get<TextBox>("portTextBox").Text = "x";
+                Assert.StartsWith("Please enter correct information", App.Answer(() => app.Click("testEmailButton_Click")).Single());
             }
         }
 

@@ -106,6 +106,27 @@ namespace TalneRio.Tests
         }
 
         [Fact]
+        public void ResumingWhenTheItemLookupIsRefusedStopsAtTheFirstRefusal()
+        {
+            App.Reset(Enumerable.Range(1, 105).Select(n => App.Order(Id(n), 3, 2)).ToArray());
+            using (var app = new App().SignIn())
+            {
+                Range(app, 6, 1);
+                app.Form.BeginInvoke(new Action(() => app.Click("stopButton_Click")));
+                Fetch(app);
+
+                app.Get<TextBox>("awsKeyTextBox").Text = "WRONG";
+                // Stops a lookup that keeps retrying, so the test ends either way.
+                var stop = new Timer { Interval = 3000 };
+                stop.Tick += (s, e) => { stop.Stop(); app.Click("stopButton_Click"); };
+                stop.Start();
+                List<string> said = App.Answer(() => app.Click("getOrdersButton_Click"), answer: "Yes");
+                stop.Dispose();
+                Assert.Equal(2, said.Count(t => t.StartsWith("The AWS Access Key Id")));
+            }
+        }
+
+        [Fact]
         public void DedupSliderDropsOrdersUpdatedLongAfterPurchaseUnlessIgnored()
         {
             App.Reset(App.Order(Id(1), 3, 2), App.Order(Id(2), 5, 2), App.Order(Id(3), 6, 2));

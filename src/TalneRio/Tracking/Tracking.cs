@@ -134,6 +134,7 @@ namespace TalneRio.Tracking {
                 if (responses[0].Status == "Delivered")
                     retVal = true;
             }
+            client.Close();
 
             return retVal;
         }
