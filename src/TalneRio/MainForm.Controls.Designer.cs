@@ -137,7 +137,7 @@ namespace TalneRio
             this.metroLabel1 = new MetroFramework.Controls.MetroLabel();
             this.reportStartDateTimePicker = new System.Windows.Forms.DateTimePicker();
             this.requestReportMetroButton = new MetroFramework.Controls.MetroButton();
-            this.downlaodReportMetroButton = new MetroFramework.Controls.MetroButton();
+            this.downloadReportMetroButton = new MetroFramework.Controls.MetroButton();
             this.reportsMetroComboBox = new MetroFramework.Controls.MetroComboBox();
             this.getReportListMetroButton = new MetroFramework.Controls.MetroButton();
             this.filterOrdersTabPage = new MetroFramework.Controls.MetroTabPage();
@@ -1819,7 +1819,7 @@ namespace TalneRio
             this.mwsReportTabPage.Controls.Add(this.metroLabel1);
             this.mwsReportTabPage.Controls.Add(this.reportStartDateTimePicker);
             this.mwsReportTabPage.Controls.Add(this.requestReportMetroButton);
-            this.mwsReportTabPage.Controls.Add(this.downlaodReportMetroButton);
+            this.mwsReportTabPage.Controls.Add(this.downloadReportMetroButton);
             this.mwsReportTabPage.Controls.Add(this.reportsMetroComboBox);
             this.mwsReportTabPage.Controls.Add(this.getReportListMetroButton);
             this.mwsReportTabPage.HorizontalScrollbarBarColor = true;
@@ -1876,16 +1876,16 @@ namespace TalneRio
             this.requestReportMetroButton.UseSelectable = true;
             this.requestReportMetroButton.Click += new System.EventHandler(this.requestReportMetroButton_Click);
             // 
-            // downlaodReportMetroButton
+            // downloadReportMetroButton
             // 
-            this.downlaodReportMetroButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.downlaodReportMetroButton.Location = new System.Drawing.Point(608, 6);
-            this.downlaodReportMetroButton.Name = "downlaodReportMetroButton";
-            this.downlaodReportMetroButton.Size = new System.Drawing.Size(101, 29);
-            this.downlaodReportMetroButton.TabIndex = 34;
-            this.downlaodReportMetroButton.Text = "Download";
-            this.downlaodReportMetroButton.UseSelectable = true;
-            this.downlaodReportMetroButton.Click += new System.EventHandler(this.downlaodReportMetroButton_Click);
+            this.downloadReportMetroButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.downloadReportMetroButton.Location = new System.Drawing.Point(608, 6);
+            this.downloadReportMetroButton.Name = "downloadReportMetroButton";
+            this.downloadReportMetroButton.Size = new System.Drawing.Size(101, 29);
+            this.downloadReportMetroButton.TabIndex = 34;
+            this.downloadReportMetroButton.Text = "Download";
+            this.downloadReportMetroButton.UseSelectable = true;
+            this.downloadReportMetroButton.Click += new System.EventHandler(this.downloadReportMetroButton_Click);
             // 
             // reportsMetroComboBox
             // 
@@ -3026,7 +3026,7 @@ namespace TalneRio
         private MetroFramework.Controls.MetroButton reverseSelectMetroButton;
         private MetroFramework.Controls.MetroButton getReportListMetroButton;
         private MetroFramework.Controls.MetroComboBox reportsMetroComboBox;
-        private MetroFramework.Controls.MetroButton downlaodReportMetroButton;
+        private MetroFramework.Controls.MetroButton downloadReportMetroButton;
         private MetroFramework.Controls.MetroButton requestReportMetroButton;
         private MetroFramework.Controls.MetroLabel metroLabel2;
         private System.Windows.Forms.DateTimePicker reportStartDateTimePicker;

@@ -492,7 +492,7 @@ xxxx Company";
             }
         }
 
-        void downlaodReportMetroButton_Click(object sender, EventArgs e) {
+        void downloadReportMetroButton_Click(object sender, EventArgs e) {
             if (reportsMetroComboBox.SelectedItem == null) {
                 MessageBox.Show("Please select a report first.");
                 return;

@@ -50,11 +50,11 @@ namespace TalneRio
 
         public MainForm(string[] args)
         {
-            string lanugage = Utils.readRegistry("language");
+            string language = Utils.readRegistry("language");
 
-            if (!string.IsNullOrWhiteSpace(lanugage))
+            if (!string.IsNullOrWhiteSpace(language))
             {
-                CultureInfo ci = new CultureInfo(lanugage);
+                CultureInfo ci = new CultureInfo(language);
                 Thread.CurrentThread.CurrentCulture = ci;
                 Thread.CurrentThread.CurrentUICulture = ci;
             }

@@ -216,7 +216,7 @@ namespace TalneRio.Tests
                 Assert.StartsWith("JUST REQUESTED:", app.Get<ComboBox>("reportsMetroComboBox").Text);
                 Assert.False(app.Get<Timer>("timer").Enabled);
 
-                Assert.Contains("Download completed.", App.Answer(() => app.Click("downlaodReportMetroButton_Click"), file: file));
+                Assert.Contains("Download completed.", App.Answer(() => app.Click("downloadReportMetroButton_Click"), file: file));
                 Assert.True(File.Exists(file));
 
                 FromFeedFolder(app, folder);
