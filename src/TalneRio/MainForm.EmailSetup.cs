@@ -121,13 +121,13 @@ namespace TalneRio
             {
                 accounts.Add((EmailAccount)emailListBox.Items[i]);
             }
-            EmailAccounts x = new EmailAccounts();
-            x.emails = accounts.ToArray();
+            EmailAccounts emailAccounts = new EmailAccounts();
+            emailAccounts.emails = accounts.ToArray();
 
             // number of seconds between each email.
-            int.TryParse(emailTimeDelayTextBox.Text, out x.delayInSeconds);
+            int.TryParse(emailTimeDelayTextBox.Text, out emailAccounts.delayInSeconds);
 
-            return x;
+            return emailAccounts;
         }
 
         private void saveEmailListBox()
@@ -589,7 +589,7 @@ namespace TalneRio
         {
             if (!stopped)
             {
-                Boolean disableCache = false;
+                Boolean useCache = false;
                 // Cached order items sit under one subfolder per purchase day (yyyyMMdd), one
                 // encrypted file per order ID.
                 String fullFolder = System.IO.Path.GetTempPath() + "\\TalneRio";
@@ -623,7 +623,7 @@ namespace TalneRio
                     }
                     // Reached only when the cache folder exists or was just created; this flag
                     // gates writing items to the cache below.
-                    disableCache = true;
+                    useCache = true;
                 }
                 catch
                 {
@@ -704,7 +704,7 @@ namespace TalneRio
                                 List<OrderItem> items = response.ListOrderItemsResult.OrderItems;
                                 order.items = items;
 
-                                if (disableCache)
+                                if (useCache)
                                 {
                                     try
                                     {

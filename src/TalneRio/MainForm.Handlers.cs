@@ -109,9 +109,9 @@ namespace TalneRio {
         void saveEmailTemplateButton_Click(object sender, EventArgs e) {
             SaveFileDialog dialog = new SaveFileDialog();
             if (DialogResult.OK == dialog.ShowDialog()) {
-                EmailTemplate temp = this.getEmailTemplate();
+                EmailTemplate template = this.getEmailTemplate();
 
-                System.IO.File.WriteAllText(dialog.FileName, Utils.Serialize<EmailTemplate>(temp));
+                System.IO.File.WriteAllText(dialog.FileName, Utils.Serialize<EmailTemplate>(template));
             }
         }
 
@@ -119,8 +119,8 @@ namespace TalneRio {
             OpenFileDialog dialog = new OpenFileDialog();
 
             if (DialogResult.OK == dialog.ShowDialog()) {
-                string ss = System.IO.File.ReadAllText(dialog.FileName);
-                loadEmailTemplateFromString(ss);
+                string template = System.IO.File.ReadAllText(dialog.FileName);
+                loadEmailTemplateFromString(template);
             }
         }
         void resetButton_Click(object sender, EventArgs e) {
@@ -190,22 +190,22 @@ xxxx Company";
                         case 7:
                             {
                                 string carrier = item.SubItems[6].Text.ToLower();
-                                string idd = item.SubItems[7].Text;
+                                string trackingNumber = item.SubItems[7].Text;
                                 link = null;
                                 if (carrier == "ups") {
-                                    link = "http://wwwapps.ups.com/ietracking/tracking.cgi?tracknum=" + idd;
+                                    link = "http://wwwapps.ups.com/ietracking/tracking.cgi?tracknum=" + trackingNumber;
                                 }
                                 if (carrier == "fedex") {
-                        link = "https://www.fedex.com/apps/fedextrack/?action=track&trackingnumber=" + idd;
+                        link = "https://www.fedex.com/apps/fedextrack/?action=track&trackingnumber=" + trackingNumber;
                                 }
                                 if (carrier == "usps") {
-                                    link = "https://tools.usps.com/go/TrackConfirmAction?qtc_tLabels1=" + idd;
+                                    link = "https://tools.usps.com/go/TrackConfirmAction?qtc_tLabels1=" + trackingNumber;
                                 }
                                 if (carrier == "lasership") {
-                                    link = "http://www.lasership.com/track/" + idd;
+                                    link = "http://www.lasership.com/track/" + trackingNumber;
                                 }
                                 if (carrier == "dhl") {
-                                    link = "http://www.dhl.com/en/express/tracking.html?AWB=" + idd + "&brand=DHL";
+                                    link = "http://www.dhl.com/en/express/tracking.html?AWB=" + trackingNumber + "&brand=DHL";
                                 }
                                 if (carrier == "prestige") {
                                     link = "http://www.prestigedelivery.com/trackpackage.aspx";
@@ -432,9 +432,9 @@ xxxx Company";
             // Save selected template id
             writeRegistry(EmailTemplateRegName, this.emailTemplateSetMetroComboBox.Text);
 
-            string temp = readRegistry(EMAIL_TEMPLATES + this.emailTemplateSetMetroComboBox.Text).Trim();
-            if (!string.IsNullOrEmpty(temp)) {
-                loadEmailTemplateFromString(temp);
+            string template = readRegistry(EMAIL_TEMPLATES + this.emailTemplateSetMetroComboBox.Text).Trim();
+            if (!string.IsNullOrEmpty(template)) {
+                loadEmailTemplateFromString(template);
             }
         }
         void mainTabControl_SelectedIndexChanged(object sender, EventArgs e) {
@@ -568,7 +568,7 @@ xxxx Company";
             }
             this.getMoreFeedbackMode = modeMetroTrackBar.Value == 0 ? true : false;
 
-            TabPage temp = mainTabControl.SelectedTab;
+            TabPage selectedTab = mainTabControl.SelectedTab;
             reportsMetroComboBox.Items.Clear();
             mainTabControl.Controls.Clear();
             getOrderTabControl.Controls.Clear();
@@ -624,8 +624,8 @@ xxxx Company";
                  }
             }
             this.orderListView.Items.Clear();
-            if (mainTabControl.Controls.Contains(temp)) {
-                mainTabControl.SelectedTab = temp;
+            if (mainTabControl.Controls.Contains(selectedTab)) {
+                mainTabControl.SelectedTab = selectedTab;
             }
         }
 

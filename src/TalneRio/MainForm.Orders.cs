@@ -103,7 +103,7 @@ namespace TalneRio
                     else if (response == DialogResult.Cancel)
                         return;
                 }
-                ListOrdersResponse response2 = null;
+                ListOrdersResponse listOrdersResponse = null;
                 if (!isResumeNext)
                 {
                     orderListView.Items.Clear();
@@ -141,14 +141,14 @@ namespace TalneRio
                     }
                     MarketplaceWebServiceOrdersClient client = getOrderClient();
 
-                    while (response2 == null)
+                    while (listOrdersResponse == null)
                     {
                         try
                         {
-                            response2 = client.ListOrders(request);
-                            if (response2.IsSetListOrdersResult() && response2.ListOrdersResult.IsSetNextToken())
+                            listOrdersResponse = client.ListOrders(request);
+                            if (listOrdersResponse.IsSetListOrdersResult() && listOrdersResponse.ListOrdersResult.IsSetNextToken())
                             {
-                                nextToken = response2.ListOrdersResult.NextToken;
+                                nextToken = listOrdersResponse.ListOrdersResult.NextToken;
                             }
                             else
                             {
@@ -176,20 +176,20 @@ namespace TalneRio
                     }
                 }
                 
-                if (isResumeNext || response2.IsSetListOrdersResult())
+                if (isResumeNext || listOrdersResponse.IsSetListOrdersResult())
                 {
                     if (!isResumeNext)
                     {
-                        List<Order> orders = response2.ListOrdersResult.Orders;
-                        List<MyOrder> orders2 = new List<MyOrder>();
+                        List<Order> orders = listOrdersResponse.ListOrdersResult.Orders;
+                        List<MyOrder> myOrders = new List<MyOrder>();
                         
 
                         foreach (Order o in orders)
                         {
-                            orders2.Add(new MyOrder { order = o });
+                            myOrders.Add(new MyOrder { order = o });
                         }
 
-                        fillData(orders2);
+                        fillData(myOrders);
 
                         if (stopped)
                             return;
@@ -242,15 +242,15 @@ namespace TalneRio
                             if (response.IsSetListOrdersByNextTokenResult())
                             {
                                 List<Order> orders = response.ListOrdersByNextTokenResult.Orders;
-                                List<MyOrder> orders2 = new List<MyOrder>();
+                                List<MyOrder> myOrders = new List<MyOrder>();
                                 
 
                                 foreach (Order o in orders)
                                 {
-                                    orders2.Add(new MyOrder { order = o });
+                                    myOrders.Add(new MyOrder { order = o });
                                 }
                                 
-                                fillData(orders2);
+                                fillData(myOrders);
                                 if (stopped)
                                 {
                                     return;
@@ -334,15 +334,15 @@ namespace TalneRio
                 }
                 sleep(1);
                 List<Order> orders = response.GetOrderResult.Orders;
-                List<MyOrder> orders2 = new List<MyOrder>();
+                List<MyOrder> myOrders = new List<MyOrder>();
                 
 
                 foreach (Order o in orders)
                 {
-                    orders2.Add(new MyOrder { order = o });
+                    myOrders.Add(new MyOrder { order = o });
                 }
 
-                fillData(orders2);
+                fillData(myOrders);
 
                 if (stopped)
                     break;
@@ -785,16 +785,16 @@ namespace TalneRio
                                 {
                                     HashSet<string> asinSet = new HashSet<string>();
                                     StringBuilder sb = new StringBuilder();
-                                    foreach (OrderItem item2 in availableItems)
+                                    foreach (OrderItem availableItem in availableItems)
                                     {
-                                        if (!asinSet.Contains(item2.ASIN))
+                                        if (!asinSet.Contains(availableItem.ASIN))
                                         {
                                             string one = emailItemTextBox.Text;
-                                            one = one.Replace("<ItemTitle>", item2.Title);
-                                            one = one.Replace("<ASIN>", item2.ASIN);
-                                            one = one.Replace("<ASINReviewLink>", Utils.modifyUrl("http://www.amazon.com/review/create-review?asin=" + item2.ASIN, domainId));
-                                            one = one.Replace("<ASINDetailLink>", Utils.modifyUrl("http://www.amazon.com/gp/product/" + item2.ASIN, domainId));
-                                            asinSet.Add(item2.ASIN);
+                                            one = one.Replace("<ItemTitle>", availableItem.Title);
+                                            one = one.Replace("<ASIN>", availableItem.ASIN);
+                                            one = one.Replace("<ASINReviewLink>", Utils.modifyUrl("http://www.amazon.com/review/create-review?asin=" + availableItem.ASIN, domainId));
+                                            one = one.Replace("<ASINDetailLink>", Utils.modifyUrl("http://www.amazon.com/gp/product/" + availableItem.ASIN, domainId));
+                                            asinSet.Add(availableItem.ASIN);
                                             sb.Append(one);
                                         }
                                     }
@@ -802,7 +802,7 @@ namespace TalneRio
                                 }
                                 bool success = false;
                                 string status = null;
-                                EmailAccount nextEMail = getNextEmail();
+                                EmailAccount account = getNextEmail();
                                 {
                                     if (realCheckBox.Checked)
                                     {
@@ -810,7 +810,7 @@ namespace TalneRio
                                         {
                                             // Real Email
                                             success = Utils.sendEmailUsingSMTP(content, order.order.BuyerEmail,
-                                                    subject, nextEMail.email, nextEMail.login, nextEMail.password, nextEMail.smtp, nextEMail.port, nextEMail.ssl, useHTMLCheckBox.Checked, includeAttachment, attachmentFile, 3);
+                                                    subject, account.email, account.login, account.password, account.smtp, account.port, account.ssl, useHTMLCheckBox.Checked, includeAttachment, attachmentFile, 3);
 
                                             if (success)
                                             {
@@ -823,8 +823,8 @@ namespace TalneRio
                                     }
                                     else
                                     {
-                                        success = Utils.sendEmailUsingSMTP(content, nextEMail.email,
-                                                subject, nextEMail.email, nextEMail.login, nextEMail.password, nextEMail.smtp, nextEMail.port, nextEMail.ssl, useHTMLCheckBox.Checked, includeAttachment, attachmentFile, 3);
+                                        success = Utils.sendEmailUsingSMTP(content, account.email,
+                                                subject, account.email, account.login, account.password, account.smtp, account.port, account.ssl, useHTMLCheckBox.Checked, includeAttachment, attachmentFile, 3);
                                     }
                                 }
                                 if (success)

@@ -184,10 +184,10 @@ namespace TalneRio
             fedexPasswordTextBox.Text = Utils.Decrypt(readRegistry("FedexPassword"));
             uspsUserIDTextBox.Text = Utils.Decrypt(readRegistry("USPSUserID"));
 
-            string a = readRegistry("getOrdersTab");
-            int a1 = 0;
-            int.TryParse(a, out a1);
-            getOrderTabControl.SelectedIndex = a1;
+            string getOrdersTab = readRegistry("getOrdersTab");
+            int getOrdersTabIndex = 0;
+            int.TryParse(getOrdersTab, out getOrdersTabIndex);
+            getOrderTabControl.SelectedIndex = getOrdersTabIndex;
 
             FeedbackLicense license = getLicense();
 

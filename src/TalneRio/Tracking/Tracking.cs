@@ -118,7 +118,7 @@ namespace TalneRio.Tracking {
         public string ID { get; set; }
         public string Key { get; set; }
 
-        public bool isDelivered2(string trackingId) {
+        public bool isDeliveredByOrderAPI(string trackingId) {
             bool retVal = false;
 
             TrackOrdersRequest request = new TrackOrdersRequest();
@@ -202,8 +202,8 @@ namespace TalneRio.Tracking {
             // Tracking number.
             request.InquiryNumber = trackingId;
 
-            var rr = this.track.ProcessTrack(request);
-            if (rr.Shipment[0].Package[0].Activity.Any(a => a.Status.Type == "D"))
+            var response = this.track.ProcessTrack(request);
+            if (response.Shipment[0].Package[0].Activity.Any(a => a.Status.Type == "D"))
                 return true;
 
             return false;
