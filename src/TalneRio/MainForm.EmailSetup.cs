@@ -359,8 +359,6 @@ namespace TalneRio
 
         private String getEmailBody(String asin)
         {
-            String s = emailBodyTextBox.Text;
-
             // An ASIN overrides the general template only when per-ASIN templates are on, the ASIN
             // is in the lookup, and its override flag is set. Otherwise the general text box value
             // is used. The three getters below follow the same rule.
@@ -371,12 +369,11 @@ namespace TalneRio
             {
                 return asinTemplate[asin].body;
             }
-            return s;
+            return emailBodyTextBox.Text;
         }
 
         private String getEmailSubject(String asin)
         {
-            String s = subjectTextBox.Text;
             if (asinTemplateCheckBox.Checked
                && asin != null
                && asinTemplate.ContainsKey(asin)
@@ -384,12 +381,11 @@ namespace TalneRio
             {
                 return asinTemplate[asin].subject;
             }
-            return s;
+            return subjectTextBox.Text;
         }
 
         private Boolean getEmailIncludeAttachment(String asin)
         {
-            Boolean b = useAttachmentMetroCheckBox.Checked;
             if (asinTemplateCheckBox.Checked
               && asin != null
               && asinTemplate.ContainsKey(asin)
@@ -397,12 +393,11 @@ namespace TalneRio
             {
                 return asinTemplate[asin].useAttachment;
             }
-            return b;
+            return useAttachmentMetroCheckBox.Checked;
         }
 
         private String getEmailAttachment(String asin)
         {
-            String s = attachmentMetroTextBox.Text;
             if (asinTemplateCheckBox.Checked
               && asin != null
               && asinTemplate.ContainsKey(asin)
@@ -410,7 +405,7 @@ namespace TalneRio
             {
                 return asinTemplate[asin].attachment;
             }
-            return s;
+            return attachmentMetroTextBox.Text;
         }
 
         private string getUnsubscribeLink(string email)

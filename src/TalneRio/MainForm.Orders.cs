@@ -114,8 +114,7 @@ namespace TalneRio
                     request.MarketplaceId = new List<string>(marketPlaceTextBox.Text.Split(new char[] { ' ', ',' }));
                     request.OrderStatus = new List<string>();
                     request.OrderStatus.Add("Shipped");
-                    DateTime currentTime = DateTime.Now;
-                    DateTime currentDate = DateTime.Parse(currentTime.ToShortDateString());
+                    DateTime currentDate = DateTime.Parse(DateTime.Now.ToShortDateString());
                     int startDay = 0;
                     int endDay = 0;
                     if (!int.TryParse(textBoxStartDay.Text, out startDay) || !int.TryParse(textBoxEndDay.Text, out endDay))

@@ -146,9 +146,8 @@ namespace TalneRio
 
         public static T Deserialize<T>(String json)
         {
-            T obj = Activator.CreateInstance<T>();
             MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(json));
-            obj = (T)new DataContractJsonSerializer(obj.GetType()).ReadObject(ms);
+            T obj = (T)new DataContractJsonSerializer(typeof(T)).ReadObject(ms);
             ms.Close();
             ms.Dispose();
             return obj;

@@ -121,11 +121,6 @@ namespace TalneRio.Tracking {
         public bool isDeliveredByOrderAPI(string trackingId) {
             bool retVal = false;
 
-            TrackOrdersRequest request = new TrackOrdersRequest();
-            request.B2BID = ID;
-            request.B2BKey = Key;
-            request.TrackingNumber = trackingId;
-
             LaserShip.LaserShipOrderAPIClient client = new LaserShip.LaserShipOrderAPIClient();
             string errorMessage;
             order[] responses;
